@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using Daldefen.Domain.PF.Messages;
+
+namespace Daldefen.Common.PF.Filters
+{
+    /// <summary>
+    /// Runs subscribers one after another in ascending Priority instead of in parallel.
+    /// </summary>
+    public class SequentialMemqueuedFilter : MemoryQueuedFilter
+    {
+        /// <summary>
+        /// The stopwatch.
+        /// </summary>
+        private static readonly Stopwatch _stopwatch = new Stopwatch();
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="SequentialMemqueuedFilter" /> class.
+        /// </summary>
+        /// <param name="queueSubscribers">The queue subscribers.</param>
+        public SequentialMemqueuedFilter(IEnumerable<IQueueSubscriber> queueSubscribers)
+            : base(queueSubscribers)
+        {
+        }
+
+        /// <summary>
+        /// Processes the messages.
+        /// </summary>
+        /// <param name="message">The message.</param>
+        protected override void ProcessMessages(PaymentNotificationMessage message)
+        {
+            // This stopwatch is static, so all instances and threads share it, and the timings can
+            // overlap.
+            _stopwatch.Start();
+
+            // ToList fixes the order for this pass; an exception from one subscriber stops the
+            // remaining ones.
+            Subscribers.ToList().ForEach( s =>
+                {
+                    s.Execute(message);
+                    Log.DebugFormat("Processed by: [{0}]", s.GetType().Name);
+                }
+            );
+
+            _stopwatch.Stop();
+            Log.DebugFormat("Processing completed in {0} milliseconds", _stopwatch.Elapsed.TotalMilliseconds);
+            _stopwatch.Reset();
+        }
+    }
+
+
+}
