@@ -3,10 +3,7 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 using Daldefen.Common;
 using Daldefen.Common.Configuration.Settings.Interfaces;
-using Daldefen.Domain.Constants;
-using Daldefen.Domain.Model.Settings;
 using Daldefen.Domain.Model.ValueObject;
-using Daldefen.Domain.Validation;
 
 namespace Daldefen.Domain.Configuration
 {

@@ -2,8 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using Daldefen.Common.Configuration;
-using Daldefen.Domain.Constants;
-using Daldefen.Domain.Model.Settings;
 using Daldefen.Domain.Model.ValueObject;
 
 namespace Daldefen.Domain.Configuration

@@ -1,6 +1,4 @@
 using System;
-using Daldefen.Domain.Constants;
-using Daldefen.Domain.Model.Settings;
 using Daldefen.Domain.Model.ValueObject;
 
 namespace Daldefen.Domain.Configuration

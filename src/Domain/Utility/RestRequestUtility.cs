@@ -6,8 +6,8 @@ using System.Text;
 using log4net;
 using Newtonsoft.Json;
 using Daldefen.Common;
-using Daldefen.Common.Helpers;
 using Daldefen.Common.Utility;
+using Daldefen.Domain.Security;
 
 namespace Daldefen.Domain.Utility
 {
@@ -107,7 +107,7 @@ namespace Daldefen.Domain.Utility
 
             try
             {
-                var securitySignature = HashUtil.CreateSecuritySignature(_posSecret.ToString(), _posKey.ToString());
+                var securitySignature = PosApiSignature.CreateSignature(_posKey.ToString(), _posSecret.ToString());
 
                 return HttpJsonRestRequest(url, methodType, jsonData, authHeader);
             }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Daldefen.Common.Cache;
 using Daldefen.Common.Enums;
+using Daldefen.Domain.Enums;
 using Daldefen.Domain.Model.Entity.Interface;
 using Newtonsoft.Json;
 

@@ -1,0 +1,9 @@
+namespace Daldefen.Domain.Model.Entity
+{
+    /// <summary>
+    /// A country.
+    /// </summary>
+    public class Country
+    {
+    }
+}

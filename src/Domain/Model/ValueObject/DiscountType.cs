@@ -1,0 +1,9 @@
+namespace Daldefen.Domain.Model.ValueObject
+{
+    /// <summary>
+    /// The discount type of a location.
+    /// </summary>
+    public class DiscountType
+    {
+    }
+}
