@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.Threading;
+using Daldefen.Common.Enums;
+using Daldefen.Common.Retry;
+using Daldefen.Domain.Configuration;
+using Daldefen.Domain.Model.Entity;
+using Daldefen.Domain.Model.ValueObject;
+using Daldefen.Domain.QueuingProcessors;
+using Xunit;
+
+namespace Daldefen.Tests
+{
+    public class PaymentProcessingTests
+    {
+        private static readonly TimeSpan Deadline = TimeSpan.FromSeconds(20);
+
+        private static bool Eventually(Func<bool> condition)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.Elapsed > Deadline)
+                    return false;
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// A payment whose processing fails for its first <paramref name="failures"/> tries.
+        /// </summary>
+        private class CountedPayment
+        {
+            public int Tries;
+            public int Completions;
+            public readonly PaymentWorkItem WorkItem;
+
+            public CountedPayment(string orderId, long paymentId, int failures, Action onProcess = null)
+            {
+                var payment = new Payment { Id = paymentId, MerchantOrderId = orderId };
+                WorkItem = new PaymentWorkItem((p, c) =>
+                    {
+                        onProcess?.Invoke();
+                        var attempt = Interlocked.Increment(ref Tries);
+                        return attempt > failures
+                            ? new PaymentConfirmation { PaymentId = p.Id, Status = PaymentConfirmationStatus.Successful }
+                            : PaymentConfirmation.CreateFailed(new InvalidOperationException("declined"));
+                    },
+                    result => { if (result.Status == PaymentConfirmationStatus.Successful) Interlocked.Increment(ref Completions); },
+                    payment, new PaymentConfirmation { PaymentId = paymentId });
+            }
+        }
+
+        [Fact]
+        public void FailedPaymentsAreRetriedUntilRetryCountThenExpire()
+        {
+            var hostSettings = new HostSettings
+            {
+                RetryInterval = new SettingItem { SystemName = HostSettings.Const.RetryInterval, Value = "1" },
+                RetryCount = new SettingItem { SystemName = HostSettings.Const.RetryCount, Value = "2" }
+            };
+            var retryProcessor = new RetryProcessor(hostSettings);
+            var processor = new PaymentsProcessor(retryProcessor);
+            var succeeds = new CountedPayment("order-ok", 1, 0);
+            var failsOnce = new CountedPayment("order-once", 2, 1);
+            var alwaysFails = new CountedPayment("order-never", 3, int.MaxValue);
+
+            processor.EnqueuePayment(succeeds.WorkItem);
+            processor.EnqueuePayment(failsOnce.WorkItem);
+            processor.EnqueuePayment(alwaysFails.WorkItem);
+
+            Assert.True(Eventually(() => retryProcessor.ExpiredWorkItems.Contains(alwaysFails.WorkItem)));
+            Assert.Equal(3, alwaysFails.Tries);
+            Assert.Equal(0, alwaysFails.Completions);
+            Assert.Equal(1, succeeds.Tries);
+            Assert.Equal(1, succeeds.Completions);
+            Assert.Equal(2, failsOnce.Tries);
+            Assert.Equal(1, failsOnce.Completions);
+            Assert.Single(retryProcessor.ExpiredWorkItems);
+        }
+
+        [Fact]
+        public void GroupedProcessorRunsAnOrdersPaymentsInArrivalOrder()
+        {
+            var order = new ConcurrentQueue<long>();
+            var release = new ManualResetEventSlim();
+            var processor = new GroupedPaymentsProcessor();
+            var first = new CountedPayment("order-grouped", 11, 0, () => { release.Wait(Deadline); order.Enqueue(11); });
+            var second = new CountedPayment("order-grouped", 12, 0, () => order.Enqueue(12));
+
+            processor.EnqueuePayment(first.WorkItem);
+            processor.EnqueuePayment(second.WorkItem);
+            Assert.True(processor.IsProcessing);
+            release.Set();
+
+            Assert.True(Eventually(() => !processor.IsProcessing));
+            Assert.Equal(new long[] { 11, 12 }, order);
+        }
+
+        [Fact]
+        public void RetryManagerRetriesUntilSuccessOrThreshold()
+        {
+            var manager = new RetryManager(3, 0);
+            int performed = 0, failures = 0, onceExceeded = 0, alwaysExceeded = 0;
+            var failsOnce = new RetryMessage<string>("payload", p => { if (++performed == 1) throw new InvalidOperationException(); }, p => onceExceeded++);
+            var alwaysFails = new RetryMessage(() => throw new InvalidOperationException(), () => alwaysExceeded++);
+
+            manager.Retry(failsOnce);
+            manager.Retry(alwaysFails, e => failures++);
+
+            Assert.Equal(2, performed);
+            Assert.Equal(0, onceExceeded);
+            Assert.Equal(2, failures);
+            Assert.Equal(1, alwaysExceeded);
+        }
+    }
+}
