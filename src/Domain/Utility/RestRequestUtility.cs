@@ -19,9 +19,11 @@ namespace Daldefen.Domain.Utility
         private int _merchantSiteId;
         private string _pointOfSaleType;
 
-        public RestRequestUtility(string endPoint = "")
+        public RestRequestUtility(string endPoint = "", Guid posKey = default(Guid), Guid posSecret = default(Guid))
         {
             _endpoint = endPoint;
+            _posKey = posKey;
+            _posSecret = posSecret;
         }
 
         public string BaseUrl { set { _endpoint = value; } }
@@ -108,6 +110,7 @@ namespace Daldefen.Domain.Utility
             try
             {
                 var securitySignature = PosApiSignature.CreateSignature(_posKey.ToString(), _posSecret.ToString());
+                authHeader.Add("Authorization", securitySignature);
 
                 return HttpJsonRestRequest(url, methodType, jsonData, authHeader);
             }
