@@ -13,7 +13,7 @@ namespace Daldefen.Common.Configuration
         /// <summary>
         /// Name of the settings file.
         /// </summary>
-        public const string FileName = "daldefen.config";
+        private const string FileName = "daldefen.config";
 
         private System.Configuration.Configuration _configuration;
 
