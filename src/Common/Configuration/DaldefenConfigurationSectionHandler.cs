@@ -48,8 +48,6 @@ namespace Daldefen.Common.Configuration
         /// <param name="section">The section.</param>
         public void Save<T>(DaldefenConfigurationSection<T> section) where T : class, IDaldefenSettings, new()
         {
-            Guard.ArgumentNotNull(section, "section");
-
             _configuration.Save(ConfigurationSaveMode.Modified);
         }
 

@@ -19,8 +19,6 @@ namespace Daldefen.Common.Extensions
         /// <returns></returns>
         public static string Hash<T>(this IEnumerable<T> items)
         {
-            Guard.ArgumentNotNull(items, "items");
-
             var json = JsonConvert.SerializeObject(items);
             return Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes(json)));
         }

@@ -14,8 +14,6 @@ namespace Daldefen.Common.Utility
         /// <returns></returns>
         public static string UrlCombine(params string[] parts)
         {
-            Guard.ArgumentNotNull(parts, "parts");
-
             return parts.Aggregate((left, right) => left.TrimEnd('/') + "/" + right.TrimStart('/'));
         }
     }

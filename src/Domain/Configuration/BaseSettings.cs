@@ -65,8 +65,6 @@ namespace Daldefen.Domain.Configuration
         /// <param name="settingItem"> The setting item. </param>
         public void SetSettingItem(SettingItem settingItem)
         {
-            Guard.ArgumentNotNull(settingItem, "settingItem");
-
             var index = SettingItems.FindIndex(s => s.SystemName == settingItem.SystemName);
             if (index >= 0)
             {
