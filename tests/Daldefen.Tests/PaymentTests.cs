@@ -35,6 +35,7 @@ namespace Daldefen.Tests
             Assert.All(payment.PaymentConfirmationStatuses, c => Assert.Equal(42, c.PaymentId));
             Assert.Equal(PaymentConfirmationStatus.Failed, failed.Status);
             Assert.Equal("card declined", failed.Message);
+            Assert.Contains("13:05:09", new PaymentConfirmation { CreatedUtcDate = new DateTime(2026, 12, 14, 13, 5, 9) }.ToString());
             Assert.NotEqual(payment.CacheKey, new Payment { Id = 43, MerchantSiteId = 7 }.CacheKey);
             Assert.NotEqual(payment.CacheKey, new Payment { Id = 42, MerchantSiteId = 8 }.CacheKey);
         }

@@ -45,9 +45,8 @@ namespace Daldefen.Common.PF.Filters
         /// <returns></returns>
         public ProcessResult Execute(TIn inputMessage)
         {
-            // The stopwatch is never reset, so the logged time accumulates across calls on the
-            // same instance, and it is shared by concurrent calls.
-            _stopWatch.Start();
+            // The stopwatch is shared by concurrent calls on the same instance.
+            _stopWatch.Restart();
             var result = this.Process(inputMessage);
             _stopWatch.Stop();
             Log.InfoFormat("Message Processing completed by: [{0}] Time taken: [{1}]", GetType().FullName, _stopWatch.Elapsed.TotalMilliseconds);

@@ -76,9 +76,8 @@ namespace Daldefen.Domain.Model.Entity
 
         public override string ToString()
         {
-            // hh is the 12-hour clock with no AM/PM marker, so 01:00 and 13:00 print alike.
             return string.Format("Id:[{0}], PaymentId:[{1}], Status:[{2}], Message:[{3}], CreateUtcDate:[{4}]",
-                Id, PaymentId, Status, Message, CreatedUtcDate.ToString("dd-MMM-yyyy hh:mm:ss"));
+                Id, PaymentId, Status, Message, CreatedUtcDate.ToString("dd-MMM-yyyy HH:mm:ss"));
         }
     }
 }
