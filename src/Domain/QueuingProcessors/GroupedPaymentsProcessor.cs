@@ -30,29 +30,34 @@ namespace Daldefen.Domain.QueuingProcessors
 
             Log.DebugFormat("Received for En-queuing paymentsWorkItem PaymentId:[{0}]", paymentsWorkItem.Confirmation.PaymentId);
 
-            if (_paymentsProcessing.TryGetValue(paymentsWorkItem.Payment.MerchantOrderId, out ConcurrentQueue<PaymentWorkItem> queue))
+            // Finding or creating the order's queue and enqueuing is one step with respect to the
+            // worker's removal of the key, so no payment joins a queue that nothing reads.
+            lock (_paymentsProcessing)
             {
-                // A PaymentId already waiting or in progress for this order is ignored. This works
-                // because an item stays in the queue until its Process call returns.
-                if (queue.All(pwi => pwi.Confirmation.PaymentId != paymentsWorkItem.Confirmation.PaymentId))
+                if (_paymentsProcessing.TryGetValue(paymentsWorkItem.Payment.MerchantOrderId, out ConcurrentQueue<PaymentWorkItem> queue))
                 {
-                    Log.DebugFormat("En-queuing paymentsWorkItem PaymentId:[{0}]", paymentsWorkItem.Confirmation.PaymentId);
-                    queue.Enqueue(paymentsWorkItem);
+                    // A PaymentId already waiting or in progress for this order is ignored. This works
+                    // because an item stays in the queue until its Process call returns.
+                    if (queue.All(pwi => pwi.Confirmation.PaymentId != paymentsWorkItem.Confirmation.PaymentId))
+                    {
+                        Log.DebugFormat("En-queuing paymentsWorkItem PaymentId:[{0}]", paymentsWorkItem.Confirmation.PaymentId);
+                        queue.Enqueue(paymentsWorkItem);
+                    }
                 }
-            }
-            else
-            {
-                // Only the first payment for an order creates the queue and starts its worker.
-                // Later payments join the existing queue.
-                queue = new ConcurrentQueue<PaymentWorkItem>();
-                queue.Enqueue(paymentsWorkItem);
-
-                _paymentsProcessing.TryAdd(paymentsWorkItem.Payment.MerchantOrderId, queue);
-
-                Task.Factory.StartNew(() =>
+                else
                 {
-                    ProcessPayment(paymentsWorkItem.Payment.MerchantOrderId);
-                });
+                    // Only the first payment for an order creates the queue and starts its worker.
+                    // Later payments join the existing queue.
+                    queue = new ConcurrentQueue<PaymentWorkItem>();
+                    queue.Enqueue(paymentsWorkItem);
+
+                    _paymentsProcessing.TryAdd(paymentsWorkItem.Payment.MerchantOrderId, queue);
+
+                    Task.Factory.StartNew(() =>
+                    {
+                        ProcessPayment(paymentsWorkItem.Payment.MerchantOrderId);
+                    });
+                }
             }
         }
 
@@ -67,8 +72,20 @@ namespace Daldefen.Domain.QueuingProcessors
                 return;
             }
 
-            while (queueCheck.Count > 0)
+            while (true)
             {
+                // Under the same lock as EnqueuePayment, the key is removed only when the queue is
+                // empty, which lets the next payment for this order start a fresh worker task;
+                // otherwise this worker goes on with the payments that joined meanwhile.
+                lock (_paymentsProcessing)
+                {
+                    if (queueCheck.Count == 0)
+                    {
+                        _paymentsProcessing.TryRemove(checkNumber, out queueCheck);
+                        break;
+                    }
+                }
+
                 // The item is peeked, not dequeued, so it stays visible to the duplicate check in
                 // EnqueuePayment while it is being processed.
                 queueCheck.TryPeek(out PaymentWorkItem item);
@@ -81,9 +98,6 @@ namespace Daldefen.Domain.QueuingProcessors
                 queueCheck.TryDequeue(out item);
                 Log.DebugFormat("Dequeued paymentsWorkItem PaymentId:[{0}]", item.Confirmation.PaymentId);
             }
-
-            // Removing the key lets the next payment for this order start a fresh worker task.
-            _paymentsProcessing.TryRemove(checkNumber, out queueCheck);
 
             Log.DebugFormat("Done processing CheckNumber {0}.", checkNumber);
         }

@@ -45,31 +45,36 @@ namespace Daldefen.Common.PF.Filters
             try
             {
                 Log.Debug("Entering.");
-                ConcurrentQueue<PaymentNotificationMessage> paymentsWorkItems;
-                // A null PosReference is keyed as the empty string, so all such payments share one
-                // queue.
-                if (_paymentsProcessing.TryGetValue(inputMessage.Notification.PosReference ?? string.Empty, out paymentsWorkItems) == true)
+                // Finding or creating the till's queue and enqueuing is one step with respect to
+                // the worker's removal of the queue, so no message joins a queue that nothing reads.
+                lock (_paymentsProcessing)
                 {
-                    // A payment already waiting for this till is not queued twice; matching is by
-                    // PaymentId.
-                    if (paymentsWorkItems.All(pwi => pwi.Notification.PaymentId != inputMessage.Notification.PaymentId))
+                    ConcurrentQueue<PaymentNotificationMessage> paymentsWorkItems;
+                    // A null PosReference is keyed as the empty string, so all such payments share one
+                    // queue.
+                    if (_paymentsProcessing.TryGetValue(inputMessage.Notification.PosReference ?? string.Empty, out paymentsWorkItems) == true)
                     {
-                        Log.DebugFormat("En-queuing paymentsWorkItem PaymentId:[{0}]", inputMessage.Notification.PaymentId);
-                        paymentsWorkItems.Enqueue(inputMessage);
+                        // A payment already waiting for this till is not queued twice; matching is by
+                        // PaymentId.
+                        if (paymentsWorkItems.All(pwi => pwi.Notification.PaymentId != inputMessage.Notification.PaymentId))
+                        {
+                            Log.DebugFormat("En-queuing paymentsWorkItem PaymentId:[{0}]", inputMessage.Notification.PaymentId);
+                            paymentsWorkItems.Enqueue(inputMessage);
+                        }
+                        // Processing happens in the background, so the pipeline is always told to stop
+                        // after this filter.
+                        return this.TerminateResult();
                     }
-                    // Processing happens in the background, so the pipeline is always told to stop
-                    // after this filter.
+                    // First payment for this till: create its queue and start one background worker to
+                    // drain it.
+                    paymentsWorkItems = new ConcurrentQueue<PaymentNotificationMessage>();
+                    paymentsWorkItems.Enqueue(inputMessage);
+                    _paymentsProcessing.TryAdd(inputMessage.Notification.PosReference ?? string.Empty, paymentsWorkItems);
+
+                    Task.Factory.StartNew(() => SendToSubscribers(inputMessage.Notification.PosReference ?? string.Empty));
+
                     return this.TerminateResult();
                 }
-                // First payment for this till: create its queue and start one background worker to
-                // drain it.
-                paymentsWorkItems = new ConcurrentQueue<PaymentNotificationMessage>();
-                paymentsWorkItems.Enqueue(inputMessage);
-                _paymentsProcessing.TryAdd(inputMessage.Notification.PosReference ?? string.Empty, paymentsWorkItems);
-
-                Task.Factory.StartNew(() => SendToSubscribers(inputMessage.Notification.PosReference ?? string.Empty));
-
-                return this.TerminateResult();
             }
             finally
             {
@@ -105,14 +110,18 @@ namespace Daldefen.Common.PF.Filters
                     workItems.TryDequeue(out message);
                 }
 
-                // Items that arrive between the loop ending and the removal would be lost, so they
-                // are checked for and a new worker is started for them.
-                _paymentsProcessing.TryRemove(posReference, out workItems);
-
-                if (workItems.Count > 0)
+                // Under the same lock as Process, no message can join the queue between this
+                // re-check and the removal; messages that arrived after the loop ended get a new
+                // worker.
+                lock (_paymentsProcessing)
                 {
-                    _paymentsProcessing.TryAdd(posReference, workItems);
-                    Task.Factory.StartNew(() => SendToSubscribers(posReference));
+                    _paymentsProcessing.TryRemove(posReference, out workItems);
+
+                    if (workItems.Count > 0)
+                    {
+                        _paymentsProcessing.TryAdd(posReference, workItems);
+                        Task.Factory.StartNew(() => SendToSubscribers(posReference));
+                    }
                 }
             }
             finally
