@@ -24,6 +24,7 @@ namespace Daldefen.Tests
             private readonly string _name;
             private readonly ConcurrentQueue<string> _log;
             public long HoldPaymentId = -1;
+            public long FailPaymentId = -1;
             public readonly ManualResetEventSlim Holding = new ManualResetEventSlim();
             public readonly ManualResetEventSlim Release = new ManualResetEventSlim();
             public readonly CountdownEvent Handled;
@@ -37,6 +38,8 @@ namespace Daldefen.Tests
 
             protected override ProcessResult Process(PaymentNotificationMessage inputMessage)
             {
+                if (inputMessage.Notification.PaymentId == FailPaymentId)
+                    throw new InvalidOperationException("subscriber failed");
                 if (inputMessage.Notification.PaymentId == HoldPaymentId)
                 {
                     Holding.Set();
@@ -96,6 +99,20 @@ namespace Daldefen.Tests
 
             Assert.True(filter.Handled.Wait(Deadline));
             Assert.Equal(new[] { "only:7", "only:8" }, log);
+        }
+
+        [Fact]
+        public void ASubscribersFailureDoesNotStopTheTillsLaterNotifications()
+        {
+            var log = new ConcurrentQueue<string>();
+            var filter = new RecordingFilter("only", log, 1) { FailPaymentId = 3 };
+            var queued = new MemoryQueuedFilter(new[] { new Subscriber(filter, 1) });
+
+            queued.Execute(Message("till-failing", 3));
+            queued.Execute(Message("till-failing", 4));
+
+            Assert.True(filter.Handled.Wait(Deadline));
+            Assert.Equal(new[] { "only:4" }, log);
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
@@ -106,7 +107,16 @@ namespace Daldefen.Common.PF.Filters
                     // empty during that time and a concurrent Process call finds it and appends
                     // instead of starting a second worker.
                     workItems.TryPeek(out message);
-                    this.ProcessMessages(message);
+                    try
+                    {
+                        this.ProcessMessages(message);
+                    }
+                    catch (Exception exception)
+                    {
+                        // A subscriber's failure is logged and the message is passed over, so the
+                        // worker goes on with the till's later messages.
+                        Log.Error(exception.Message, exception);
+                    }
                     workItems.TryDequeue(out message);
                 }
 
