@@ -10,11 +10,6 @@ namespace Daldefen.Common.PF.Filters
     public abstract class FilterBase<TIn> : Logable, IFilter<TIn> where TIn : IPipelineMessage
     {
         /// <summary>
-        /// Used the monitor the time taking to perform this task.
-        /// </summary>
-        private readonly Stopwatch _stopWatch = new Stopwatch();
-
-        /// <summary>
         /// Processes the the message.
         /// </summary>
         /// <param name="inputMessage">The input message.</param>
@@ -45,11 +40,12 @@ namespace Daldefen.Common.PF.Filters
         /// <returns></returns>
         public ProcessResult Execute(TIn inputMessage)
         {
-            // The stopwatch is shared by concurrent calls on the same instance.
-            _stopWatch.Restart();
+            // Each call times itself on its own stopwatch, so concurrent calls on the same
+            // instance do not share one.
+            var stopWatch = Stopwatch.StartNew();
             var result = this.Process(inputMessage);
-            _stopWatch.Stop();
-            Log.InfoFormat("Message Processing completed by: [{0}] Time taken: [{1}]", GetType().FullName, _stopWatch.Elapsed.TotalMilliseconds);
+            stopWatch.Stop();
+            Log.InfoFormat("Message Processing completed by: [{0}] Time taken: [{1}]", GetType().FullName, stopWatch.Elapsed.TotalMilliseconds);
             return result;
         }
 

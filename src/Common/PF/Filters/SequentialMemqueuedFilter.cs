@@ -11,11 +11,6 @@ namespace Daldefen.Common.PF.Filters
     public class SequentialMemqueuedFilter : MemoryQueuedFilter
     {
         /// <summary>
-        /// The stopwatch.
-        /// </summary>
-        private static readonly Stopwatch _stopwatch = new Stopwatch();
-
-        /// <summary>
         /// Initializes a new instance of the <see cref="SequentialMemqueuedFilter" /> class.
         /// </summary>
         /// <param name="queueSubscribers">The queue subscribers.</param>
@@ -30,9 +25,8 @@ namespace Daldefen.Common.PF.Filters
         /// <param name="message">The message.</param>
         protected override void ProcessMessages(PaymentNotificationMessage message)
         {
-            // This stopwatch is static, so all instances and threads share it, and the timings can
-            // overlap.
-            _stopwatch.Start();
+            // Each call times itself on its own stopwatch.
+            var stopwatch = Stopwatch.StartNew();
 
             // ToList fixes the order for this pass; an exception from one subscriber stops the
             // remaining ones.
@@ -43,9 +37,8 @@ namespace Daldefen.Common.PF.Filters
                 }
             );
 
-            _stopwatch.Stop();
-            Log.DebugFormat("Processing completed in {0} milliseconds", _stopwatch.Elapsed.TotalMilliseconds);
-            _stopwatch.Reset();
+            stopwatch.Stop();
+            Log.DebugFormat("Processing completed in {0} milliseconds", stopwatch.Elapsed.TotalMilliseconds);
         }
     }
 
