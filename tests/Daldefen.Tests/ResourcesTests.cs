@@ -1,5 +1,8 @@
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
+using Daldefen.Domain.Exceptions;
 using Daldefen.Domain.Resources;
 using Xunit;
 
@@ -20,6 +23,18 @@ namespace Daldefen.Tests
                 .ToDictionary(p => p.DeclaringType.Name + "." + p.Name, p => (string)p.GetValue(null));
             Assert.Equal(230, texts.Count);
             Assert.All(texts, t => Assert.False(string.IsNullOrEmpty(t.Value), t.Key));
+        }
+
+        [Fact]
+        public void AnErrorDescriptionCodeCrossesTheDataContractSerializer()
+        {
+            var serializer = new DataContractSerializer(typeof(DaldefenErrorErrorDescription));
+            using (var stream = new MemoryStream())
+            {
+                serializer.WriteObject(stream, DaldefenErrorErrorDescription.ProcessPayment_DuplicatePayment);
+                stream.Position = 0;
+                Assert.Equal(DaldefenErrorErrorDescription.ProcessPayment_DuplicatePayment, serializer.ReadObject(stream));
+            }
         }
     }
 }

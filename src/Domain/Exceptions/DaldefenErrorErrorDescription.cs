@@ -14,17 +14,29 @@ namespace Daldefen.Domain.Exceptions
         /// <summary>
         /// Zero is the default, so an unset field means NoError.
         /// </summary>
+        [EnumMember()]
         NoError = 0,
+        [EnumMember()]
         SystemError_General = 1,
+        [EnumMember()]
         NoError_NoError = 2,
+        [EnumMember()]
         ProcessPayment_BusinessInvalidAmount = 3,
+        [EnumMember()]
         ProcessPayment_BusinessInvalidCardCvv = 4,
+        [EnumMember()]
         ProcessPayment_BusinessInvalidCardholderName = 5,
+        [EnumMember()]
         ProcessPayment_BusinessInvalidCardNumber = 6,
+        [EnumMember()]
         ProcessPayment_BusinessInvalidCurrencyCode = 7,
+        [EnumMember()]
         ProcessPayment_BusinessInvalidExpiryMonth = 8,
+        [EnumMember()]
         ProcessPayment_BusinessInvalidExpiryYear = 9,
+        [EnumMember()]
         MGSBanking_ProcessCardPurchaseFailed = 10,
+        [EnumMember()]
         ProcessPayment_DuplicatePayment = 11,
     }
 }
