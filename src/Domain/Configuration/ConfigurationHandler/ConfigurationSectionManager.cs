@@ -40,8 +40,9 @@ namespace Daldefen.Domain.Configuration.ConfigurationHandler
                 {
                     // Copies the settings into the freshly opened section before saving, so the
                     // save writes onto the current file state.
-                    handler.Open<T>().Settings = cfgSection.Settings;
-                    handler.Save(cfgSection);
+                    var section = handler.Open<T>();
+                    section.Settings = cfgSection.Settings;
+                    handler.Save(section);
                 }
             }
             catch (Exception e)
