@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Threading;
+using System.Threading.Tasks;
 using Daldefen.Common.Enums;
 using Daldefen.Common.Retry;
 using Daldefen.Domain.Configuration;
@@ -26,6 +27,18 @@ namespace Daldefen.Tests
                 Thread.Sleep(20);
             }
             return true;
+        }
+
+        /// <summary>
+        /// A retry processor that retries after one second, twice at the most.
+        /// </summary>
+        private static RetryProcessor RetryAfterASecond()
+        {
+            return new RetryProcessor(new HostSettings
+            {
+                RetryInterval = new SettingItem { SystemName = HostSettings.Const.RetryInterval, Value = "1" },
+                RetryCount = new SettingItem { SystemName = HostSettings.Const.RetryCount, Value = "2" }
+            });
         }
 
         /// <summary>
@@ -56,12 +69,7 @@ namespace Daldefen.Tests
         [Fact]
         public void FailedPaymentsAreRetriedUntilRetryCountThenExpire()
         {
-            var hostSettings = new HostSettings
-            {
-                RetryInterval = new SettingItem { SystemName = HostSettings.Const.RetryInterval, Value = "1" },
-                RetryCount = new SettingItem { SystemName = HostSettings.Const.RetryCount, Value = "2" }
-            };
-            var retryProcessor = new RetryProcessor(hostSettings);
+            var retryProcessor = RetryAfterASecond();
             var processor = new PaymentsProcessor(retryProcessor);
             var succeeds = new CountedPayment("order-ok", 1, 0);
             var failsOnce = new CountedPayment("order-once", 2, 1);
@@ -79,6 +87,33 @@ namespace Daldefen.Tests
             Assert.Equal(2, failsOnce.Tries);
             Assert.Equal(1, failsOnce.Completions);
             Assert.Single(retryProcessor.ExpiredWorkItems);
+        }
+
+        [Fact]
+        public void AThrowingPaymentOrRetryLeavesLaterPaymentsToRun()
+        {
+            var processor = new PaymentsProcessor(RetryAfterASecond());
+            var calls = 0;
+            var retryThrew = new ManualResetEventSlim();
+            var throws = new CountedPayment("order-throws", 21, 0, () => throw new InvalidOperationException("gateway down"));
+            var throwsOnRetry = new CountedPayment("order-throws-on-retry", 22, 1, () =>
+            {
+                if (++calls < 2)
+                    return;
+                retryThrew.Set();
+                throw new InvalidOperationException("gateway down");
+            });
+            var afterThrow = new CountedPayment("order-after-throw", 23, 0);
+            var afterRetryThrow = new CountedPayment("order-after-retry-throw", 24, 0);
+
+            processor.EnqueuePayment(throws.WorkItem);
+            Assert.True(Task.Run(() => processor.EnqueuePayment(afterThrow.WorkItem)).Wait(Deadline));
+            processor.EnqueuePayment(throwsOnRetry.WorkItem);
+            Assert.True(retryThrew.Wait(Deadline));
+            Assert.True(Task.Run(() => processor.EnqueuePayment(afterRetryThrow.WorkItem)).Wait(Deadline));
+
+            Assert.Equal(1, afterThrow.Completions);
+            Assert.Equal(1, afterRetryThrow.Completions);
         }
 
         [Fact]

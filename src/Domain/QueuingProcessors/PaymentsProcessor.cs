@@ -111,6 +111,8 @@ namespace Daldefen.Domain.QueuingProcessors
                 // An exception ends the loop. Items still queued wait until the next
                 // EnqueuePayment restarts processing.
                 _paymentsCurrentState = QueueProcessingStates.Stopped;
+                // The lock that the failed item held is released for later items and retries.
+                _processingResetEventHandle.Set();
             }
         }
     }

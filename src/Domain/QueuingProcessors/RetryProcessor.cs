@@ -117,6 +117,9 @@ namespace Daldefen.Domain.QueuingProcessors
             catch (Exception exception)
             {
                 Log.Error(exception.Message, exception);
+                // The lock that the failed retry held is released for the main queue and later
+                // retries.
+                _processingResetEventHandle.Set();
             }
         }
     }
