@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Daldefen.Common.Enums;
@@ -114,6 +115,28 @@ namespace Daldefen.Tests
 
             Assert.Equal(1, afterThrow.Completions);
             Assert.Equal(1, afterRetryThrow.Completions);
+        }
+
+        [Fact]
+        public void RetriesThatFallDueTogetherRunOneAtATime()
+        {
+            var processor = new PaymentsProcessor(RetryAfterASecond());
+            int retrying = 0, running = 0, overlapped = 0;
+            var payments = Enumerable.Range(0, 10).Select(i => new CountedPayment("order-together-" + i, 30 + i, 1, () =>
+            {
+                if (Volatile.Read(ref retrying) == 0)
+                    return;
+                if (Interlocked.Increment(ref running) > 1)
+                    Interlocked.Increment(ref overlapped);
+                Thread.Sleep(50);
+                Interlocked.Decrement(ref running);
+            })).ToList();
+
+            payments.ForEach(p => processor.EnqueuePayment(p.WorkItem));
+            Volatile.Write(ref retrying, 1);
+
+            Assert.True(Eventually(() => payments.All(p => p.Completions == 1)));
+            Assert.Equal(0, overlapped);
         }
 
         [Fact]

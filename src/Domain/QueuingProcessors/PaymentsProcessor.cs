@@ -67,11 +67,16 @@ namespace Daldefen.Domain.QueuingProcessors
                 while (_paymentsProcessingQueue.Count > 0)
                 {
                     Log.Debug("Locking: Waiting one on processing lock.");
-                    _processingResetEventHandle.WaitOne();
-                    Log.Debug("Locking: locking down processing lock");
+                    // Waiting and resetting are one step under the handle's monitor, which the
+                    // retry processor takes too, so no retry passes WaitOne before the Reset.
+                    lock (_processingResetEventHandle)
+                    {
+                        _processingResetEventHandle.WaitOne();
+                        Log.Debug("Locking: locking down processing lock");
 
-                    // Reset holds the lock during Process, so retry timers wait in WaitOne.
-                    _processingResetEventHandle.Reset();
+                        // Reset holds the lock during Process, so retry timers wait in WaitOne.
+                        _processingResetEventHandle.Reset();
+                    }
 
                     PaymentWorkItem processWorkItem;
                     _paymentsProcessingQueue.TryDequeue(out processWorkItem);

@@ -73,10 +73,15 @@ namespace Daldefen.Domain.QueuingProcessors
             t.Stop();
 
             Log.Debug("Locking: Waiting one on retry lock.");
-            // This blocks while the main queue or another retry holds the shared lock.
-            _processingResetEventHandle.WaitOne();
+            // This blocks while the main queue or another retry holds the shared lock. The
+            // handle's monitor, which the main loop takes too, makes waiting and the Reset in
+            // ProcessItem one step, so two timers can't both pass WaitOne.
+            lock (_processingResetEventHandle)
+            {
+                _processingResetEventHandle.WaitOne();
 
-            ProcessItem(item);
+                ProcessItem(item);
+            }
         }
 
         private void ProcessItem(PaymentWorkItem processWorkItem)
