@@ -41,14 +41,21 @@ namespace Daldefen.Domain.QueuingProcessors
 
         public void EnqueuePayment(PaymentWorkItem paymentsWorkItem)
         {
-            _paymentsProcessingQueue.Enqueue(paymentsWorkItem);
-
-            // Processing starts only from Stopped. While the state is IsProcessing or Cooldown,
-            // the running loop picks up the new item.
-            if (_paymentsCurrentState == QueueProcessingStates.Stopped)
+            // Enqueuing and reading the state are one step with respect to the loop's last look at
+            // the queue and its move to Stopped, so no item waits in a queue that nothing reads.
+            lock (_paymentsProcessingQueue)
             {
-                StartProcessing();
+                _paymentsProcessingQueue.Enqueue(paymentsWorkItem);
+
+                // Processing starts only from Stopped. While the state is IsProcessing or Cooldown,
+                // the running loop picks up the new item.
+                if (_paymentsCurrentState != QueueProcessingStates.Stopped)
+                {
+                    return;
+                }
+                _paymentsCurrentState = QueueProcessingStates.IsProcessing;
             }
+            StartProcessing();
         }
 
         private void StartProcessing()
@@ -64,8 +71,17 @@ namespace Daldefen.Domain.QueuingProcessors
         {
             try
             {
-                while (_paymentsProcessingQueue.Count > 0)
+                while (true)
                 {
+                    lock (_paymentsProcessingQueue)
+                    {
+                        if (_paymentsProcessingQueue.Count == 0)
+                        {
+                            _paymentsCurrentState = QueueProcessingStates.Stopped;
+                            break;
+                        }
+                    }
+
                     Log.Debug("Locking: Waiting one on processing lock.");
                     // Waiting and resetting are one step under the handle's monitor, which the
                     // retry processor takes too, so no retry passes WaitOne before the Reset.
@@ -108,7 +124,6 @@ namespace Daldefen.Domain.QueuingProcessors
                 }
 
                 Log.Debug("payment queue processed.");
-                _paymentsCurrentState = QueueProcessingStates.Stopped;
             }
             catch (Exception exception)
             {
