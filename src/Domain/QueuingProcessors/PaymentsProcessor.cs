@@ -93,6 +93,7 @@ namespace Daldefen.Domain.QueuingProcessors
                         // Reset holds the lock during Process, so retry timers wait in WaitOne.
                         _processingResetEventHandle.Reset();
                     }
+                    _paymentsCurrentState = QueueProcessingStates.IsProcessing;
 
                     PaymentWorkItem processWorkItem;
                     _paymentsProcessingQueue.TryDequeue(out processWorkItem);
@@ -115,8 +116,8 @@ namespace Daldefen.Domain.QueuingProcessors
                         Log.Debug("No retry processor added.");
                     }
 
-                    // After the first item the state stays Cooldown until the loop ends, so
-                    // IsProcessing reports false while items are still being worked.
+                    // Between items the state is Cooldown; taking the next item sets IsProcessing
+                    // again.
                     _paymentsCurrentState = QueueProcessingStates.Cooldown;
 
                     Log.Debug("Locking: unlocking processing lock");
