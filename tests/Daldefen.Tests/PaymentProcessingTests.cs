@@ -146,9 +146,11 @@ namespace Daldefen.Tests
             var release = new ManualResetEventSlim();
             var processor = new GroupedPaymentsProcessor();
             var first = new CountedPayment("order-grouped", 11, 0, () => { release.Wait(Deadline); order.Enqueue(11); });
+            var throws = new CountedPayment("order-grouped", 13, 0, () => throw new InvalidOperationException("gateway down"));
             var second = new CountedPayment("order-grouped", 12, 0, () => order.Enqueue(12));
 
             processor.EnqueuePayment(first.WorkItem);
+            processor.EnqueuePayment(throws.WorkItem);
             processor.EnqueuePayment(second.WorkItem);
             Assert.True(processor.IsProcessing);
             release.Set();

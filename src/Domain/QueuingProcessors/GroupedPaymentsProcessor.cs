@@ -1,5 +1,6 @@
 namespace Daldefen.Domain.QueuingProcessors
 {
+    using System;
     using System.Collections.Concurrent;
     using System.Linq;
     using System.Threading.Tasks;
@@ -93,7 +94,16 @@ namespace Daldefen.Domain.QueuingProcessors
 
                 Log.DebugFormat("Starting to process payment {0}.", item);
 
-                item.Process();
+                try
+                {
+                    item.Process();
+                }
+                catch (Exception exception)
+                {
+                    // A failed payment is logged and passed over, so the worker goes on with the
+                    // order's later payments.
+                    Log.Error(exception.Message, exception);
+                }
 
                 queueCheck.TryDequeue(out item);
                 Log.DebugFormat("Dequeued paymentsWorkItem PaymentId:[{0}]", item.Confirmation.PaymentId);
