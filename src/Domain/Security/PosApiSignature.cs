@@ -15,8 +15,10 @@ namespace Daldefen.Domain.Security
             var signature = posSecret + "&" + posKey;
             signature = signature.ToUpper();
             var ba = Encoding.ASCII.GetBytes(signature);
-            var hashstring = new SHA256CryptoServiceProvider();
-            return BitConverter.ToString(hashstring.ComputeHash(ba)).Replace("-", "");
+            using (var hashstring = new SHA256CryptoServiceProvider())
+            {
+                return BitConverter.ToString(hashstring.ComputeHash(ba)).Replace("-", "");
+            }
         }
     }
 }
