@@ -14,10 +14,10 @@ namespace Daldefen.Domain.Security
         {
             var signature = posSecret + "&" + posKey;
             signature = signature.ToUpper();
-            var ba = Encoding.ASCII.GetBytes(signature);
-            using (var hashstring = new SHA256CryptoServiceProvider())
+            var signatureBytes = Encoding.ASCII.GetBytes(signature);
+            using (var sha256 = new SHA256CryptoServiceProvider())
             {
-                return BitConverter.ToString(hashstring.ComputeHash(ba)).Replace("-", "");
+                return BitConverter.ToString(sha256.ComputeHash(signatureBytes)).Replace("-", "");
             }
         }
     }
